@@ -27,11 +27,13 @@ namespace CottonHarvestDataTransferApp.Data
 
         public void UpsertSettingWithKey(SettingKeyType key, string value)
         {
-            if (FindSingle(s => s.Key == key) == null)
+            Setting setting = FindSingle(s => s.Key == key);
+            if (setting == null)
             {
-                Add(new Setting { Key = key, Value = value });
+                setting = new Setting { Key = key };
+                Add(setting);
             }
-            UpdateSettingWithKey(key, value);
+            setting.Value = value;
         }
 
         public string GetAsString(SettingKeyType key) => FindSingle(s => s.Key == key)?.Value;

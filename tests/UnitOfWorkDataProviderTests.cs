@@ -6,7 +6,7 @@ using Xunit;
 namespace CottonHarvestDataTransferApp.Data.Tests
 {
     /// <summary>
-    /// Runs each job of the unit of work on a fresh SQLite database file.
+    /// Runs each job on a fresh database file.
     /// </summary>
     public class UnitOfWorkDataProviderTests
     {
